@@ -47,13 +47,13 @@ public class LevelTests
     }
 
     [Fact]
-    public void J10_TheFirstGunFiresUp()
+    public void J10_TheGunsOfThePowerLevelFireUp()
     {
+        Play.Get<PlayerStats>("/Player").power = 10;
         Play.Run(0.5f);
         GameObject[] bullets = Tagged("PlayerBullet");
-        Assert.InRange(bullets.Length, 4, 6);
-        Assert.All(bullets, b => Assert.Equal(0f, b.transform.position.x));
-        Assert.All(bullets, b => Assert.Equal(1, b.GetComponent<BulletControl>().dmg));
+        Assert.Equal(new[] { -0.6f, 0, 0.6f }, bullets.Select(b => b.transform.position.x).Distinct().OrderBy(x => x));
+        Assert.All(bullets, b => Assert.Equal(b.transform.position.x == 0 ? 1 : 3, b.GetComponent<BulletControl>().dmg));
         Assert.InRange(bullets.Max(b => b.transform.position.y), 1f, 2.5f);
     }
 
