@@ -125,9 +125,7 @@ namespace UnityEngine
 
         public GameObject gameObject => owner;
         public Transform transform => owner.transform;
-        public string tag => owner.tag;
         public T GetComponent<T>() where T : Component => owner.GetComponent<T>();
-        public bool CompareTag(string tag) => owner.CompareTag(tag);
 
         internal virtual Component Copy() => (Component)MemberwiseClone();
     }
@@ -159,7 +157,6 @@ namespace UnityEngine
         public Vector3 localScale = new Vector3(1, 1, 1);
         public Vector3 eulerAngles;
         public Transform parent { get; private set; }
-        public int childCount => children.Count;
 
         // World position: a child keeps its offset from its parent.
         public Vector3 position
