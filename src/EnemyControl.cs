@@ -32,7 +32,7 @@ public class EnemyControl : MonoBehaviour
         rb = gameObject.GetComponent<Rigidbody2D>();
         currentSprite = gameObject.GetComponent<SpriteRenderer>();
         currentColor = gameObject.GetComponent<SpriteRenderer>().color;
-        blinkingRed = new Color(255, 0, 125, 50);
+        blinkingRed = new Color(1, 0, 125 / 255f, 50 / 255f);
         gameControl = GameObject.Find("/GameControl");
         maxHp = hp;
     }

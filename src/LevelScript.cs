@@ -245,7 +245,7 @@ public class LevelScript : MonoBehaviour
             var tmc2 = Instantiate(EnemyType1, EnemySpawner16.transform.position, Quaternion.identity);
             tmc.gameObject.transform.eulerAngles = new Vector3(0, 0, -135);
             tmc2.gameObject.transform.eulerAngles = new Vector3(0, 0, -45);
-            gameControl.gameObject.GetComponent<Score>().canCreate = false;
+            gameControl.gameObject.GetComponent<Score>().canCreate = canCreate = false;
         }
         if (timer > 99 && timer < 100 && canCreate == true)
         {

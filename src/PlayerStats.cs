@@ -14,7 +14,7 @@ public class PlayerStats : MonoBehaviour
     public bool tookDamage = false;
     private SpriteRenderer currentSprite;
     private Color currentColor;
-    public Color blinkingRed;
+    public Color blinkingRed = new Color(1, 0, 125 / 255f, 50 / 255f);
     public bool changedToNormalColor = false;
 
     public GameObject gameControl;
@@ -24,7 +24,6 @@ public class PlayerStats : MonoBehaviour
     {
         currentSprite = gameObject.GetComponent<SpriteRenderer>();
         currentColor = gameObject.GetComponent<SpriteRenderer>().color;
-        blinkingRed = new Color(255, 0, 125, 50);
         gameControl = GameObject.Find("/GameControl");
     }
 

@@ -213,7 +213,7 @@ public class LevelTests
         }
         Assert.Equal(99, stats.hp);
         Engine.Frame(Play.Step);
-        Assert.Equal(stats.blinkingRed, GameObject.Find("/Player").GetComponent<SpriteRenderer>().color);
+        Assert.Equal(new Color(1, 0, 125 / 255f, 50 / 255f), GameObject.Find("/Player").GetComponent<SpriteRenderer>().color);
         Assert.Equal(stats.blinkingRed, GameObject.Find("/Player").transform.GetChild(0).GetComponent<SpriteRenderer>().color);
     }
 
