@@ -7,7 +7,6 @@ public class Audio_c : MonoBehaviour
     void Start()
     {
         music.Play();
-        return;
     }
 
     void Update()

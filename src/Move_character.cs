@@ -16,8 +16,6 @@ public class Move_character : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        Vector3 _currentPosition = gameObject.transform.position;
-
         float move_x = Input.GetAxis("Horizontal");
         float move_y = Input.GetAxis("Vertical");
         transform.Translate(new Vector3(move_x * 20 * Time.deltaTime, move_y * 20 * Time.deltaTime, 0));
