@@ -23,7 +23,7 @@ public class LevelTests
     }
 
     [Fact]
-    public void J8_WavesSpawnOnceASecondInTheirWindow()
+    public void WavesSpawnOnceASecondInTheirWindow()
     {
         NoPlayer();
         Play.Run(26);
@@ -35,7 +35,7 @@ public class LevelTests
     }
 
     [Fact]
-    public void J9_WoblersSwingSidewaysWhileTheyComeDown()
+    public void WoblersSwingSidewaysWhileTheyComeDown()
     {
         NoPlayer();
         Play.Run(35.5f);
@@ -47,7 +47,7 @@ public class LevelTests
     }
 
     [Fact]
-    public void J10_TheGunsOfThePowerLevelFireUp()
+    public void TheGunsOfThePowerLevelFireUp()
     {
         Play.Get<PlayerStats>("/Player").power = 10;
         Play.Run(0.5f);
@@ -89,7 +89,7 @@ public class LevelTests
     }
 
     [Fact]
-    public void J11_PlayerBulletsHurtAndKillAnEnemy()
+    public void PlayerBulletsHurtAndKillAnEnemy()
     {
         NoPlayer();
         GameObject zippo = Play.Spawn("Prefabs/SimpleEnemy/Zippo", 5, 0);
@@ -154,7 +154,7 @@ public class LevelTests
     }
 
     [Fact]
-    public void J12_TheBossComesAtTheEndAndDiesInStages()
+    public void TheBossComesAtTheEndAndDiesInStages()
     {
         NoPlayer();
         score.timer = 130.2f;
@@ -203,7 +203,7 @@ public class LevelTests
     }
 
     [Fact]
-    public void J13_EnemyShotsHitAndBlinkThePlayer()
+    public void EnemyShotsHitAndBlinkThePlayer()
     {
         PlayerStats stats = Play.Get<PlayerStats>("/Player");
         Play.Spawn("Prefabs/SimpleEnemy/Boss1", 0, -2).GetComponent<SineBehavior>().cosAmp = 0;
@@ -240,7 +240,7 @@ public class LevelTests
     }
 
     [Fact]
-    public void J14_ThePlayerCollectsPickups()
+    public void ThePlayerCollectsPickups()
     {
         PlayerStats stats = Play.Get<PlayerStats>("/Player");
         GameObject[] pickups = { Play.Spawn("Prefabs/PickUps/PowerUp", 0, -6), Play.Spawn("Prefabs/PickUps/HpUp", 0, -6), Play.Spawn("Prefabs/PickUps/PointUp", 0, -6) };
@@ -252,7 +252,7 @@ public class LevelTests
     }
 
     [Fact]
-    public void J15_TheAxesMoveThePlayer()
+    public void TheAxesMoveThePlayer()
     {
         Engine.SetAxis("Horizontal", 1);
         Engine.SetAxis("Vertical", -0.5f);
@@ -264,7 +264,7 @@ public class LevelTests
     }
 
     [Fact]
-    public void J16_TheHeroThrowsCookiesAndSnowballs()
+    public void TheHeroThrowsCookiesAndSnowballs()
     {
         Engine.Press(KeyCode.E);
         Engine.Frame(Play.Step);
@@ -322,7 +322,7 @@ public class LevelTests
     }
 
     [Fact]
-    public void J17_MusicPlaysStopsAndPauses()
+    public void MusicPlaysStopsAndPauses()
     {
         AudioSource music = Play.Get<AudioSource>("/Music");
         Assert.True(music.isPlaying);

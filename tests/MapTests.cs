@@ -20,7 +20,7 @@ public class MapTests
         Play.Get<Button>("/" + button).enabled ? GameObject.Find("/" + button).transform.GetChild(0).GetComponent<Text>().text : "hidden";
 
     [Fact]
-    public void J1_PlacesAreNumberedAndAnswerLookUps()
+    public void PlacesAreNumberedAndAnswerLookUps()
     {
         Assert.All(Enumerable.Range(0, 30), i => Assert.Equal(i, game.SendNodeObj(i).GetComponent<Node_Assigner>().ID_Node));
         Node_Assigner crypt = game.SendNodeObj(2).GetComponent<Node_Assigner>();
@@ -34,7 +34,7 @@ public class MapTests
     }
 
     [Fact]
-    public void J2_ButtonsShowTheRoutesOfThePlace()
+    public void ButtonsShowTheRoutesOfThePlace()
     {
         Assert.Equal("Silver Fortress\nthe north road", Shown("A"));
         Assert.Equal("Highgrass\nacross the grass", Shown("C"));
@@ -43,7 +43,7 @@ public class MapTests
     }
 
     [Fact]
-    public void J3_ChoosingARouteMovesThePlayer()
+    public void ChoosingARouteMovesThePlayer()
     {
         Engine.Click(Play.Get<Button>("/E"));
         Engine.Frame(Play.Step);
@@ -56,7 +56,7 @@ public class MapTests
     }
 
     [Fact]
-    public void J4_ThePieceGlidesToThePlace()
+    public void ThePieceGlidesToThePlace()
     {
         Engine.Click(Play.Get<Button>("/C"));
         Play.Run(0.1f);
@@ -67,7 +67,7 @@ public class MapTests
     }
 
     [Fact]
-    public void J5_ARefreshedPlaceReadsItsRoutesAgain()
+    public void ARefreshedPlaceReadsItsRoutesAgain()
     {
         Node_Assigner fortress = game.Node_01.GetComponent<Node_Assigner>();
         game.Node_01_info_4xpath = new[] { 3, -1, -1, -1, -1, -1, -1, -1, 1, 0, -1, -1, -1, -1, -1, -1 };
@@ -81,7 +81,7 @@ public class MapTests
     }
 
     [Fact]
-    public void J6_GameControlIsTurnedBackOn()
+    public void GameControlIsTurnedBackOn()
     {
         game.enabled = false;
         Engine.Frame(Play.Step);
@@ -89,7 +89,7 @@ public class MapTests
     }
 
     [Fact]
-    public void J7_ExitLogsAndLoadsTheMap()
+    public void ExitLogsAndLoadsTheMap()
     {
         Play.Load(1);
         StringWriter log = new StringWriter();
